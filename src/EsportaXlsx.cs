@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection.Metadata;
 using System.Text;
 
 namespace EstractorApp.Lib
@@ -174,32 +173,32 @@ namespace EstractorApp.Lib
                 {
                     // Multi-valued fields are joined with commas into one cell; a null or empty
                     // list gives an empty string, e.g. two phones "a","b" become "a,b".
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(',', contatto.Telefoni) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "");
                 }
 
                 if (campi.Contains("Fax"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Fax != null && contatto.Fax.Any() ? String.Join(',', contatto.Fax) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "");
                 }
 
                 if (campi.Contains("WhatsApp"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(',', contatto.Whatsapp) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "");
                 }
 
                 if (campi.Contains("Link"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Link != null && contatto.Link.Any() ? String.Join(',', contatto.Link) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "");
                 }
 
                 if (campi.Contains("EMail"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMail != null && contatto.EMail.Any() ? String.Join(',', contatto.EMail) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "");
                 }
 
                 if (campi.Contains("EMail da WEB"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(',', contatto.EMailWeb) : "");
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "");
                 }
 
                 // Addresses from EMail come first, then those from EMailWeb; duplicates between
@@ -215,7 +214,7 @@ namespace EstractorApp.Lib
                     {
                         list.AddRange(contatto.EMailWeb);
                     }
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(String.Join(',', list));
+                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(String.Join(",", list));
                 }
             }
             // FileMode.Create overwrites an existing file of the same name.
@@ -373,32 +372,32 @@ namespace EstractorApp.Lib
 
                 if (campi.Contains("Telefono"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(',', contatto.Telefoni) : "", false));
+                    sw.Write(ToFiledCsv(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "", false));
                 }
 
                 if (campi.Contains("Fax"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Fax != null && contatto.Fax.Any() ? String.Join(',', contatto.Fax) : "", false));
+                    sw.Write(ToFiledCsv(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "", false));
                 }
 
                 if (campi.Contains("WhatsApp"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(',', contatto.Whatsapp) : "", false));
+                    sw.Write(ToFiledCsv(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "", false));
                 }
 
                 if (campi.Contains("Link"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Link != null && contatto.Link.Any() ? String.Join(',', contatto.Link) : "", false));
+                    sw.Write(ToFiledCsv(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "", false));
                 }
 
                 if (campi.Contains("EMail"))
                 {
-                    sw.Write(ToFiledCsv(contatto.EMail != null && contatto.EMail.Any() ? String.Join(',', contatto.EMail) : "", false));
+                    sw.Write(ToFiledCsv(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "", false));
                 }
 
                 if (campi.Contains("EMail da WEB"))
                 {
-                    sw.Write(ToFiledCsv(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(',', contatto.EMailWeb) : "", false));
+                    sw.Write(ToFiledCsv(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "", false));
                 }
 
                 if (campi.Contains("EMail + Email da WEB"))
@@ -412,7 +411,7 @@ namespace EstractorApp.Lib
                     {
                         list.AddRange(contatto.EMailWeb);
                     }
-                    sw.Write(ToFiledCsv(String.Join(',', list), false));
+                    sw.Write(ToFiledCsv(String.Join(",", list), false));
                 }
                 sw.Write(ToFiledCsv("", true));
             }

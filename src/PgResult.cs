@@ -39,6 +39,14 @@ namespace EstractorApp.Lib
     {
     }
 
+    public class Labels
+    {
+    }
+
+    public class Langs_Links
+    {
+    }
+
     public class Meta
     {
         public string robots { get; set; }
