@@ -23,7 +23,7 @@ namespace Stubs
         /// <summary>
         /// Starts listening on http://localhost:{porta}/ and answers on a background thread.
         /// </summary>
-        public static HttpListener Avvia(int porta)
+        public static void Avvia(int porta)
         {
             var dati = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dati.json")));
             var listener = new HttpListener();
@@ -45,7 +45,6 @@ namespace Stubs
                     }
                 }
             }) { IsBackground = true }.Start();
-            return listener;
         }
 
         private static void Rispondi(HttpListenerContext context, JObject dati)
