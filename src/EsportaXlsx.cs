@@ -117,88 +117,88 @@ namespace EstractorApp.Lib
             foreach (var contatto in contatti)
             {
                 // Column counter restarts for each row so the cells line up under the headers.
-                var temp = 0;
-                var row2 = sheet.CreateRow(i++);
+                var dataCell = 0;
+                var dataRow = sheet.CreateRow(i++);
                 if (campi.Contains("Categoria"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Categoria);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Categoria);
                 }
 
                 if (campi.Contains("P.IVA"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.PIva);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.PIva);
                 }
 
                 if (campi.Contains("Ragione Sociale"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.RagioneSociale);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.RagioneSociale);
                 }
 
                 if (campi.Contains("Indirizzo"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Indirizzo);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Indirizzo);
                 }
 
                 if (campi.Contains("CAP"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Cap);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Cap);
                 }
 
                 if (campi.Contains("Comune"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Comune);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Comune);
                 }
 
                 if (campi.Contains("Prov."))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Prov);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Prov);
                 }
 
                 if (campi.Contains("Regione"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Regione);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Regione);
                 }
 
                 if (campi.Contains("Long"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Long);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Long);
                 }
 
                 if (campi.Contains("Lat"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Lat);
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Lat);
                 }
 
                 if (campi.Contains("Telefono"))
                 {
                     // Multi-valued fields are joined with commas into one cell; a null or empty
                     // list gives an empty string, e.g. two phones "a","b" become "a,b".
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "");
                 }
 
                 if (campi.Contains("Fax"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "");
                 }
 
                 if (campi.Contains("WhatsApp"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "");
                 }
 
                 if (campi.Contains("Link"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "");
                 }
 
                 if (campi.Contains("EMail"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "");
                 }
 
                 if (campi.Contains("EMail da WEB"))
                 {
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "");
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "");
                 }
 
                 // Addresses from EMail come first, then those from EMailWeb; duplicates between
@@ -214,13 +214,13 @@ namespace EstractorApp.Lib
                     {
                         list.AddRange(contatto.EMailWeb);
                     }
-                    row2.CreateCell(temp++, NPOI.SS.UserModel.CellType.String).SetCellValue(String.Join(",", list));
+                    dataRow.CreateCell(dataCell++, NPOI.SS.UserModel.CellType.String).SetCellValue(String.Join(",", list));
                 }
             }
             // FileMode.Create overwrites an existing file of the same name.
-            using var sw = new FileStream(NomeFile, FileMode.Create);
-            workbook.Write(sw, false);
-            sw.Dispose();
+            using var fs = new FileStream(NomeFile, FileMode.Create);
+            workbook.Write(fs, false);
+            fs.Dispose();
 
             workbook.Close();
             workbook.Dispose();
@@ -244,160 +244,160 @@ namespace EstractorApp.Lib
             
             if (campi.Contains("Categoria"))
             {
-                sw.Write(ToFiledCsv("Categoria", false));
+                sw.Write(ToFieldCsv("Categoria", false));
             }
             if (campi.Contains("P.IVA"))
             {
-                sw.Write(ToFiledCsv("P.IVA", false));
+                sw.Write(ToFieldCsv("P.IVA", false));
             }
             if (campi.Contains("Ragione Sociale"))
             {
-                sw.Write(ToFiledCsv("Ragione Sociale", false));
+                sw.Write(ToFieldCsv("Ragione Sociale", false));
             }
             if (campi.Contains("Indirizzo"))
             {
-                sw.Write(ToFiledCsv("Indirizzo", false));
+                sw.Write(ToFieldCsv("Indirizzo", false));
             }
             if (campi.Contains("CAP"))
             {
-                sw.Write(ToFiledCsv("CAP", false));
+                sw.Write(ToFieldCsv("CAP", false));
             }
             if (campi.Contains("Comune"))
             {
-                sw.Write(ToFiledCsv("Comune", false));
+                sw.Write(ToFieldCsv("Comune", false));
             }
             if (campi.Contains("Prov."))
             {
-                sw.Write(ToFiledCsv("Prov.", false));
+                sw.Write(ToFieldCsv("Prov.", false));
             }
             if (campi.Contains("Regione"))
             {
-                sw.Write(ToFiledCsv("Regione", false));
+                sw.Write(ToFieldCsv("Regione", false));
             }
             if (campi.Contains("Long"))
             {
-                sw.Write(ToFiledCsv("Long", false));
+                sw.Write(ToFieldCsv("Long", false));
             }
             if (campi.Contains("Lat"))
             {
-                sw.Write(ToFiledCsv("Lat", false));
+                sw.Write(ToFieldCsv("Lat", false));
             }
             if (campi.Contains("Telefono"))
             {
-                sw.Write(ToFiledCsv("Telefono", false));
+                sw.Write(ToFieldCsv("Telefono", false));
             }
             if (campi.Contains("Fax"))
             {
-                sw.Write(ToFiledCsv("Fax", false));
+                sw.Write(ToFieldCsv("Fax", false));
             }
             if (campi.Contains("WhatsApp"))
             {
-                sw.Write(ToFiledCsv("WhatsApp", false));
+                sw.Write(ToFieldCsv("WhatsApp", false));
             }
             if (campi.Contains("Link"))
             {
-                sw.Write(ToFiledCsv("Link", false));
+                sw.Write(ToFieldCsv("Link", false));
             }
             if (campi.Contains("EMail"))
             {
-                sw.Write(ToFiledCsv("EMail", false));
+                sw.Write(ToFieldCsv("EMail", false));
             }
             if (campi.Contains("EMail da WEB"))
             {
-                sw.Write(ToFiledCsv("EMail da WEB", false));
+                sw.Write(ToFieldCsv("EMail da WEB", false));
             }
             if (campi.Contains("EMail + Email da WEB"))
             {
-                sw.Write(ToFiledCsv("EMail+", false));
+                sw.Write(ToFieldCsv("EMail+", false));
             }
             // An empty last field ends the line; every field is followed by the separator, so each
             // line ends with ";" before the CRLF.
-            sw.Write(ToFiledCsv("", true));
+            sw.Write(ToFieldCsv("", true));
 
             foreach (var contatto in contatti)
             {
                 if (campi.Contains("Categoria"))
                 {
-                    // Null strings become empty strings here because ToFiledCsv calls Contains on
+                    // Null strings become empty strings here because ToFieldCsv calls Contains on
                     // its argument.
-                    sw.Write(ToFiledCsv(contatto.Categoria??"", false));
+                    sw.Write(ToFieldCsv(contatto.Categoria??"", false));
                 }
 
                 if (campi.Contains("P.IVA"))
                 {
-                    sw.Write(ToFiledCsv(contatto.PIva??"", false));
+                    sw.Write(ToFieldCsv(contatto.PIva??"", false));
                 }
 
                 if (campi.Contains("Ragione Sociale"))
                 {
-                    sw.Write(ToFiledCsv(contatto.RagioneSociale ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.RagioneSociale ?? "", false));
                 }
 
                 if (campi.Contains("Indirizzo"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Indirizzo ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.Indirizzo ?? "", false));
                 }
 
                 if (campi.Contains("CAP"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Cap ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.Cap ?? "", false));
                 }
 
                 if (campi.Contains("Comune"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Comune ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.Comune ?? "", false));
                 }
 
                 if (campi.Contains("Prov."))
                 {
-                    sw.Write(ToFiledCsv(contatto.Prov ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.Prov ?? "", false));
                 }
 
                 if (campi.Contains("Regione"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Regione ?? "", false));
+                    sw.Write(ToFieldCsv(contatto.Regione ?? "", false));
                 }
 
                 if (campi.Contains("Long"))
                 {
                     // ToString uses the current culture, so the decimal mark depends on the
                     // machine's regional settings.
-                    sw.Write(ToFiledCsv(contatto.Long.ToString(), false));
+                    sw.Write(ToFieldCsv(contatto.Long.ToString(), false));
                 }
 
                 if (campi.Contains("Lat"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Lat.ToString(), false));
+                    sw.Write(ToFieldCsv(contatto.Lat.ToString(), false));
                 }
 
                 if (campi.Contains("Telefono"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "", false));
+                    sw.Write(ToFieldCsv(contatto.Telefoni != null && contatto.Telefoni.Any() ? String.Join(",", contatto.Telefoni) : "", false));
                 }
 
                 if (campi.Contains("Fax"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "", false));
+                    sw.Write(ToFieldCsv(contatto.Fax != null && contatto.Fax.Any() ? String.Join(",", contatto.Fax) : "", false));
                 }
 
                 if (campi.Contains("WhatsApp"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "", false));
+                    sw.Write(ToFieldCsv(contatto.Whatsapp != null && contatto.Whatsapp.Any() ? String.Join(",", contatto.Whatsapp) : "", false));
                 }
 
                 if (campi.Contains("Link"))
                 {
-                    sw.Write(ToFiledCsv(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "", false));
+                    sw.Write(ToFieldCsv(contatto.Link != null && contatto.Link.Any() ? String.Join(",", contatto.Link) : "", false));
                 }
 
                 if (campi.Contains("EMail"))
                 {
-                    sw.Write(ToFiledCsv(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "", false));
+                    sw.Write(ToFieldCsv(contatto.EMail != null && contatto.EMail.Any() ? String.Join(",", contatto.EMail) : "", false));
                 }
 
                 if (campi.Contains("EMail da WEB"))
                 {
-                    sw.Write(ToFiledCsv(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "", false));
+                    sw.Write(ToFieldCsv(contatto.EMailWeb != null && contatto.EMailWeb.Any() ? String.Join(",", contatto.EMailWeb) : "", false));
                 }
 
                 if (campi.Contains("EMail + Email da WEB"))
@@ -411,9 +411,9 @@ namespace EstractorApp.Lib
                     {
                         list.AddRange(contatto.EMailWeb);
                     }
-                    sw.Write(ToFiledCsv(String.Join(",", list), false));
+                    sw.Write(ToFieldCsv(String.Join(",", list), false));
                 }
-                sw.Write(ToFiledCsv("", true));
+                sw.Write(ToFieldCsv("", true));
             }
 
             sw.Close();
@@ -423,7 +423,7 @@ namespace EstractorApp.Lib
         /// Quotes a value only when needed and appends either the separator or CRLF. Example: a"b;c
         /// becomes "a""b;c"; followed by ";".
         /// </summary>
-        private string ToFiledCsv(string valore, bool ultimo = false)
+        private string ToFieldCsv(string valore, bool ultimo = false)
         {
             if (valore.Contains(Csv_Separatore) || valore.Contains(Csv_Delimitatore))
             {
