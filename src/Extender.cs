@@ -58,45 +58,45 @@ namespace EstractorApp.Lib
                 }
             }
         }
-        internal static void AdditemRangeAsync(this CheckedListBox listBox, string[] item)
+        internal static void AdditemRangeAsync(this CheckedListBox listBox, string[] items)
         {
             if (listBox.InvokeRequired)
             {
-                listBox.Invoke(() => AdditemRangeAsync(listBox, item));
+                listBox.Invoke(() => AdditemRangeAsync(listBox, items));
                 return;
             }
-            if (item is not null) listBox.Items.AddRange(item);
+            if (items is not null) listBox.Items.AddRange(items);
         }
 
         /// <summary>
         /// Maps a directory result to a Contatto; only the first multilink URL is kept, and a
         /// missing links chain gives a null Link.
         /// </summary>
-        internal static Contatto ToContatto(this ContattiPG control)
+        internal static Contatto ToContatto(this ContattiPG contattoPG)
         {
             var contatto = new Contatto
             {
-                Cap = control.ds_cap,
-                Categoria = control.ds_cat,
-                CdCategoria = control.cd_cat,
-                CdOpec = control.cd_opec,
-                Comune = control.ds_comune_ita,
-                EMail = control.ds_ls_email,
-                Fax = control.ds_ls_fax,
-                Id = control.cd_id_sede,
-                IdSedePadre = control.cd_id_sede_padre,
-                Indirizzo = control.addr,
-                Lat = control.nr_lat,
-                Long = control.nr_long,
-                Link = control.links?.multilinks?.FirstOrDefault()?.url,
-                PesoCommerciale = control.nr_peso_commerciale,
-                PIva = control.ds_pi,
-                Prov = control.prov,
-                RagioneSociale = control.ds_ragsoc,
-                Regione = control.reg,
-                Score = control.score,
-                Telefoni = control.ds_ls_telefoni,
-                Whatsapp = control.ds_ls_telefoni_whatsapp
+                Cap = contattoPG.ds_cap,
+                Categoria = contattoPG.ds_cat,
+                CdCategoria = contattoPG.cd_cat,
+                CdOpec = contattoPG.cd_opec,
+                Comune = contattoPG.ds_comune_ita,
+                EMail = contattoPG.ds_ls_email,
+                Fax = contattoPG.ds_ls_fax,
+                Id = contattoPG.cd_id_sede,
+                IdSedePadre = contattoPG.cd_id_sede_padre,
+                Indirizzo = contattoPG.addr,
+                Lat = contattoPG.nr_lat,
+                Long = contattoPG.nr_long,
+                Link = contattoPG.links?.multilinks?.FirstOrDefault()?.url,
+                PesoCommerciale = contattoPG.nr_peso_commerciale,
+                PIva = contattoPG.ds_pi,
+                Prov = contattoPG.prov,
+                RagioneSociale = contattoPG.ds_ragsoc,
+                Regione = contattoPG.reg,
+                Score = contattoPG.score,
+                Telefoni = contattoPG.ds_ls_telefoni,
+                Whatsapp = contattoPG.ds_ls_telefoni_whatsapp
             };
             return contatto;
         }
