@@ -1,4 +1,3 @@
-using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,3 @@
-using Newtonsoft.Json;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
